@@ -2,7 +2,7 @@ using System;
 
 namespace Jaltavia.Tools
 {
-    public static class Logger
+    public static class log
     {
         public static void writeLog(string sender, string message, string state)
         {

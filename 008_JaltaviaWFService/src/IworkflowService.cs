@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Jaltavia.WFLibrary.Activities;
 
 namespace Jaltavia.WFService
 {

@@ -6,7 +6,6 @@ using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.ComponentModel;
 using System.Workflow.Runtime;
-using System.Workflow.Runtime.Configuration;
 using System.Text;
 
 namespace Jaltavia.WFTool
