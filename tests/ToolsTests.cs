@@ -27,7 +27,6 @@ namespace Enterprise.Tests
             Assert.Equal(0, config.setConnection(key, "srv", "db"));
             Assert.Equal(1, config.setConnection(key, "srv2", "db2"));
             Configuration saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            Console.WriteLine(saved.FilePath);
             Assert.Equal("Data Source=srv2;Initial Catalog=db2;Integrated Security=True", saved.ConnectionStrings.ConnectionStrings[key].ConnectionString);
         }
 

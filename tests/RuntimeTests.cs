@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Workflow.ComponentModel;
+using System.Workflow.Runtime;
+using Jaltavia.WFService;
+using Jaltavia.WFTool;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>经 runtime.workflowRuntime 与 runtime.wfConsole 运行审批流程 (编译的 003 与标记)。</summary>
+    public class RuntimeTests
+    {
+        private static Dictionary<string, object> data(string value)
+        {
+            return new Dictionary<string, object> { { "流程数据", value } };
+        }
+
+        [Fact]
+        public void compiled_approval_agreed_writes_003_and_completes()
+        {
+            List<Guid> completed = new List<Guid>();
+            runtime.workflowRuntime.WorkflowCompleted += (s, e) => completed.Add(e.WorkflowInstance.InstanceId);
+            WorkflowInstance instance = runtime.workflowRuntime.CreateWorkflow(typeof(testWorkflow.审批), data("编译"));
+            instance.Start();
+            Assert.Equal(new[] { "编译" }, serviceHost.tasks(instance.InstanceId, "002"));
+            Assert.Single(runtime.getInstanceList(), i => i == instance.InstanceId);
+
+            runtime.wfConsole.submit(instance.InstanceId, "002", "同意", "");
+            Assert.Equal(new[] { "编译" }, serviceHost.tasks(instance.InstanceId, "003"));
+            Assert.Contains(instance.InstanceId, completed);
+            Assert.DoesNotContain(instance.InstanceId, runtime.getInstanceList());
+        }
+
+        [Fact]
+        public void markup_approval_refused_goes_to_001_and_back_to_002()
+        {
+            WorkflowInstance instance = runtime.workflowRuntime.createWorkflowFormXomlString(Guid.Empty, serviceHost.xoml, serviceHost.rules, data("标记"));
+            instance.Start();
+            Assert.Equal(new[] { "标记" }, serviceHost.tasks(instance.InstanceId, "002"));
+
+            runtime.wfConsole.submit(instance.InstanceId, "002", "退回", "理由");
+            Assert.Equal(new[] { "理由" }, serviceHost.tasks(instance.InstanceId, "001"));
+
+            runtime.wfConsole.submit(instance.InstanceId, "001", "", "新数据");
+            Assert.Equal(new[] { "标记", "新数据" }, serviceHost.tasks(instance.InstanceId, "002"));
+            Assert.Single(runtime.getInstanceList(), i => i == instance.InstanceId);
+        }
+
+        [Fact]
+        public void markup_naming_a_missing_type_gives_null()
+        {
+            string xoml = serviceHost.xoml.Replace("<ns0:通知 x:Name=\"通知申请人\"", "<ns0:不存在 x:Name=\"通知申请人\"");
+            Assert.Null(runtime.workflowRuntime.createWorkflowFormXomlString(Guid.Empty, xoml, serviceHost.rules, data("")));
+        }
+
+        [Fact]
+        public void getRoot_of_a_nested_activity_is_the_workflow()
+        {
+            testWorkflow.审批 workflow = new testWorkflow.审批();
+            Activity nested = ((CompositeActivity)((CompositeActivity)workflow.Activities[0]).Activities[0]).Activities[0];
+            Assert.Same(workflow, nested.getRoot());
+        }
+    }
+}
