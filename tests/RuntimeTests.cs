@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Workflow.ComponentModel;
 using System.Workflow.Runtime;
@@ -18,19 +19,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void compiled_approval_agreed_writes_003_and_completes()
+        public void compiled_approval_agreed_writes_003_completes_and_logs_each_event()
         {
-            List<Guid> completed = new List<Guid>();
-            runtime.workflowRuntime.WorkflowCompleted += (s, e) => completed.Add(e.WorkflowInstance.InstanceId);
-            WorkflowInstance instance = runtime.workflowRuntime.CreateWorkflow(typeof(testWorkflow.审批), data("编译"));
-            instance.Start();
-            Assert.Equal(new[] { "编译" }, serviceHost.tasks(instance.InstanceId, "002"));
-            Assert.Single(runtime.getInstanceList(), i => i == instance.InstanceId);
+            StringWriter log = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(log);
+            WorkflowInstance instance;
+            try
+            {
+                instance = runtime.workflowRuntime.CreateWorkflow(typeof(testWorkflow.审批), data("编译"));
+                instance.Start();
+                Assert.Equal(new[] { "编译" }, serviceHost.tasks(instance.InstanceId, "002"));
+                Assert.Single(runtime.getInstanceList(), i => i == instance.InstanceId);
 
-            runtime.wfConsole.submit(instance.InstanceId, "002", "同意", "");
+                runtime.wfConsole.submit(instance.InstanceId, "002", "同意", "");
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
             Assert.Equal(new[] { "编译" }, serviceHost.tasks(instance.InstanceId, "003"));
-            Assert.Contains(instance.InstanceId, completed);
+            foreach (string name in new[] { "Created", "Started", "Idled", "Persisted", "Unloaded", "Loaded", "Completed" })
+            {
+                Assert.Contains("workflowRuntime,Workflow" + name + "事件," + instance.InstanceId + ",", log.ToString());
+            }
             Assert.DoesNotContain(instance.InstanceId, runtime.getInstanceList());
+            Assert.Throws<InvalidOperationException>(() => runtime.wfConsole.submit(instance.InstanceId, "002", "同意", ""));
         }
 
         [Fact]
@@ -46,6 +60,18 @@ namespace Enterprise.Tests
             runtime.wfConsole.submit(instance.InstanceId, "001", "", "新数据");
             Assert.Equal(new[] { "标记", "新数据" }, serviceHost.tasks(instance.InstanceId, "002"));
             Assert.Single(runtime.getInstanceList(), i => i == instance.InstanceId);
+        }
+
+        [Fact]
+        public void a_failing_activity_terminates_the_instance()
+        {
+            Exception terminated = null;
+            runtime.workflowRuntime.WorkflowTerminated += (s, e) => terminated = e.Exception;
+            string xoml = serviceHost.xoml.Replace("令牌=\"002\"", "令牌=\"" + new string('9', 60) + "\"");
+            WorkflowInstance instance = runtime.workflowRuntime.createWorkflowFormXomlString(Guid.Empty, xoml, serviceHost.rules, data(""));
+            instance.Start();
+            Assert.NotNull(terminated);
+            Assert.DoesNotContain(instance.InstanceId, runtime.getInstanceList());
         }
 
         [Fact]

@@ -114,16 +114,17 @@ namespace System.Workflow.Runtime
             lock (sync)
             {
                 WorkflowInstance instance;
-                if (!loaded.TryGetValue(e.InstanceId, out instance))
+                bool unloaded = !loaded.TryGetValue(e.InstanceId, out instance);
+                if (unloaded && (persistence == null || !persistence.store.TryGetValue(e.InstanceId, out instance)))
+                    throw new InvalidOperationException("工作流实例 " + e.InstanceId + " 不存在或已结束");
+                EventDrivenActivity waiting = instance.waiting(contract, eventName);
+                if (waiting == null) throw new InvalidOperationException("工作流实例 " + e.InstanceId + " 没有在等待 " + eventName);
+                if (unloaded)
                 {
-                    if (persistence == null || !persistence.store.TryGetValue(e.InstanceId, out instance))
-                        throw new InvalidOperationException("工作流实例 " + e.InstanceId + " 不存在或已结束");
                     persistence.store.Remove(e.InstanceId);
                     loaded[e.InstanceId] = instance;
                     raise(WorkflowLoaded, instance);
                 }
-                EventDrivenActivity waiting = instance.waiting(contract, eventName);
-                if (waiting == null) throw new InvalidOperationException("工作流实例 " + e.InstanceId + " 没有在等待 " + eventName);
                 run(instance, () => instance.handle(waiting, sender, e));
             }
         }
