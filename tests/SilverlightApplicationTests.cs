@@ -25,7 +25,9 @@ namespace Enterprise.Tests
         public void the_pages_async_calls_start_the_workflow_and_submit_its_task()
         {
             serviceHost.start();
-            IworkflowServiceClient ser = serviceHost.client("002_SilverlightApplication1/src/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
+            // 页面每次调用都新建一个代理
+            Func<IworkflowServiceClient> newClient = () => serviceHost.client("002_SilverlightApplication1/src/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
+            IworkflowServiceClient ser = newClient();
             string id = serviceHost.newTemplateID();
 
             wfTemplate template = new wfTemplate();
@@ -42,7 +44,7 @@ namespace Enterprise.Tests
             start.templateEdition = id;
             Guid instanceID = completed<createWorkflowCompletedEventArgs>(h => ser.createWorkflowCompleted += h, () => ser.createWorkflowAsync("", start)).Result;
 
-            IworkflowServiceClient list = serviceHost.client("002_SilverlightApplication1/src/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
+            IworkflowServiceClient list = newClient();
             wfTaskList w = completed<getTaskListCompletedEventArgs>(h => list.getTaskListCompleted += h, () => list.getTaskListAsync("", "002")).Result.Single(t => t.instanceID == instanceID);
             Assert.Equal("Silverlight申请", w.stateContent);
 
@@ -53,7 +55,7 @@ namespace Enterprise.Tests
             result.value = "意见";
             completed<businessSubmitCompletedEventArgs>(h => ser.businessSubmitCompleted += h, () => ser.businessSubmitAsync("", result));
 
-            IworkflowServiceClient again = serviceHost.client("002_SilverlightApplication1/src/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
+            IworkflowServiceClient again = newClient();
             Assert.DoesNotContain(completed<getTaskListCompletedEventArgs>(h => again.getTaskListCompleted += h, () => again.getTaskListAsync("", "002")).Result, t => t.instanceID == instanceID);
         }
     }

@@ -179,8 +179,7 @@ namespace System.Workflow.Activities.Rules
 
         public override bool Evaluate(Activity activity, IServiceProvider provider)
         {
-            Activity root = activity;
-            while (root.Parent != null) root = root.Parent;
+            Activity root = activity.root;
             RuleDefinitions rules = root.instance == null ? null : root.instance.rules;
             RuleExpressionCondition condition = rules == null ? null : rules.Conditions.FirstOrDefault(c => c.Name == ConditionName);
             if (condition == null) throw new InvalidOperationException("规则中没有条件 " + ConditionName);

@@ -11,18 +11,16 @@ namespace System.Workflow.ComponentModel
 {
     public sealed class DependencyProperty
     {
-        private DependencyProperty(string name, Type propertyType)
+        private DependencyProperty(Type propertyType)
         {
-            Name = name;
             PropertyType = propertyType;
         }
 
-        public string Name { get; private set; }
         public Type PropertyType { get; private set; }
 
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType)
         {
-            return new DependencyProperty(name, propertyType);
+            return new DependencyProperty(propertyType);
         }
     }
 
@@ -90,9 +88,6 @@ namespace System.Workflow.ComponentModel
 
     public class Activity : DependencyObject
     {
-        public Activity() { }
-        public Activity(string name) { Name = name; }
-
         public string Name { get; set; }
         public CompositeActivity Parent { get; internal set; }
 
