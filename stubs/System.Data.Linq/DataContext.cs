@@ -84,6 +84,7 @@ namespace System.Data.Linq
         private readonly DataContext context;
         private readonly string tableName;
         private readonly List<column> columns = new List<column>();
+        private readonly column key;
         private readonly List<TEntity> inserts = new List<TEntity>();
         private readonly Dictionary<TEntity, object[]> originals = new Dictionary<TEntity, object[]>();
 
@@ -99,17 +100,13 @@ namespace System.Data.Linq
                 MemberInfo storage = attribute.Storage == null ? (MemberInfo)property : typeof(TEntity).GetField(attribute.Storage, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 columns.Add(new column { name = attribute.Name ?? property.Name, storage = storage, attribute = attribute });
             }
+            key = columns.Single(c => c.attribute.IsPrimaryKey);
         }
 
         /// <summary>"dbo.wfTemplate" 写作 "dbo"."wfTemplate"。</summary>
         private static string quote(string name)
         {
             return string.Join(".", name.Split('.').Select(p => "\"" + p + "\""));
-        }
-
-        private column key
-        {
-            get { return columns.Single(c => c.attribute.IsPrimaryKey); }
         }
 
         public void InsertOnSubmit(TEntity entity)
@@ -146,10 +143,10 @@ namespace System.Data.Linq
 
         void ITable.submit(IDbTransaction transaction)
         {
+            List<column> written = columns.Where(c => !c.attribute.IsDbGenerated).ToList();
+            List<column> generated = columns.Where(c => c.attribute.IsDbGenerated).ToList();
             foreach (TEntity entity in inserts)
             {
-                List<column> written = columns.Where(c => !c.attribute.IsDbGenerated).ToList();
-                List<column> generated = columns.Where(c => c.attribute.IsDbGenerated).ToList();
                 string sql = "INSERT INTO " + tableName + " (" + string.Join(", ", written.Select(c => "\"" + c.name + "\"")) + ") VALUES ("
                     + string.Join(", ", written.Select((c, i) => "@p" + i)) + ")";
                 if (generated.Count > 0) sql += " RETURNING " + string.Join(", ", generated.Select(c => "\"" + c.name + "\""));
