@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Workflow.ComponentModel;
+using System.Workflow.ComponentModel.Compiler;
 using System.Workflow.Runtime;
 using Jaltavia.WFService;
 using Jaltavia.WFTool;
@@ -75,10 +76,11 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void markup_naming_a_missing_type_gives_null()
+        public void markup_naming_a_missing_type_throws_the_reason()
         {
             string xoml = serviceHost.xoml.Replace("<ns0:通知 x:Name=\"通知申请人\"", "<ns0:不存在 x:Name=\"通知申请人\"");
-            Assert.Null(runtime.workflowRuntime.createWorkflowFormXomlString(Guid.Empty, xoml, serviceHost.rules, data("")));
+            Exception ex = Assert.Throws<WorkflowValidationFailedException>(() => runtime.workflowRuntime.createWorkflowFormXomlString(Guid.Empty, xoml, serviceHost.rules, data("")));
+            Assert.Contains("不存在", ex.Message);
         }
 
         [Fact]

@@ -90,6 +90,11 @@ namespace Enterprise.Tests
             submit(service, instanceID, "002", "退回", "请补充预算");
             Assert.Equal("请补充预算", Assert.Single(tasks(service, "001", instanceID)).stateContent);
 
+            // 已办理的任务再提交: 流程不动, 申请人的任务仍在
+            Assert.Throws<FaultException>(() => submit(service, instanceID, "002", "退回", "再次"));
+            Assert.Equal("请补充预算", Assert.Single(tasks(service, "001", instanceID)).stateContent);
+            Assert.Empty(tasks(service, "002", instanceID));
+
             submit(service, instanceID, "001", "", "申请(已补充)");
             Assert.Empty(tasks(service, "001", instanceID));
             Assert.Equal("申请(已补充)", Assert.Single(tasks(service, "002", instanceID)).stateContent);

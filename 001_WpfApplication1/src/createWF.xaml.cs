@@ -30,6 +30,7 @@ namespace WpfApplication1
             // Blocks until the service returns the new instance's Guid, which the message then
             // displays.
             Guid instanceID = proxy.createWorkflow("", pp);
+            proxy.Close();
             MessageBox.Show("流程启动成功:"+instanceID.ToString());
         }
     }

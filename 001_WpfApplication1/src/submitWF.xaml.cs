@@ -22,6 +22,7 @@ namespace WpfApplication1
         {
             wf.IworkflowServiceClient proxy = new wf.IworkflowServiceClient();
             this.listBox1.ItemsSource = proxy.getTaskList("", this.t1.Text);
+            proxy.Close();
         }
 
         private void c2(object sender, RoutedEventArgs e)
@@ -43,6 +44,7 @@ namespace WpfApplication1
                 // after the submit.
                 this.listBox1.ItemsSource = null;
                 this.listBox1.ItemsSource = proxy.getTaskList("", this.t1.Text);
+                proxy.Close();
                 MessageBox.Show("已提交");
 
             }

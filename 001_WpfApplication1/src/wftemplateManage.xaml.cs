@@ -28,6 +28,7 @@ namespace WpfApplication1
             template.templateEdition =this.textBox3.Text ;
             template.templateID = this.textBox3.Text;
             proxy.insertWFTemplate("", template);
+            proxy.Close();
             MessageBox.Show("添加完成");
         }
 

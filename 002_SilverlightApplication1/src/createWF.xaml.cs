@@ -29,6 +29,7 @@ namespace SilverlightApplication1
         }
 
         private void ser_createWorkflowCompleted(object sender, createWorkflowCompletedEventArgs e) {
+            ((IworkflowServiceClient)sender).CloseAsync();
             // e.Result is the new instance Guid; reading it when the call failed throws, not a
             // message.
             MessageBox.Show("流程启动成功:"+e.Result.ToString());

@@ -39,7 +39,8 @@ namespace SilverlightApplication1
         /// once the reply lands.
         /// </summary>
         private void ser_businessSubmitCompleted(object sender, businessSubmitCompletedEventArgs e) {
-            MessageBox.Show("已提交");
+            ((IworkflowServiceClient)sender).CloseAsync();
+            MessageBox.Show(e.Error == null ? "已提交" : e.Error.Message);
             listBox1.ItemsSource = null;
             IworkflowServiceClient ser = new IworkflowServiceClient();
             ser.getTaskListCompleted += ser_getTaskListCompleted;
@@ -56,6 +57,7 @@ namespace SilverlightApplication1
         /// Replaces the whole list with the returned collection.
         /// </summary>
         private void ser_getTaskListCompleted(object sender, getTaskListCompletedEventArgs e) {
+            ((IworkflowServiceClient)sender).CloseAsync();
             listBox1.ItemsSource = e.Result;
         }
     }

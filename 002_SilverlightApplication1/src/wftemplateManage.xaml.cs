@@ -29,11 +29,11 @@ namespace SilverlightApplication1
         }
 
         /// <summary>
-        /// Shows a success note without reading e.Result or e.Error, so a failed insert still
-        /// reports completion.
+        /// Shows a success note, or the error of a failed insert.
         /// </summary>
         private void ser_insertWFTemplateCompleted(object sender, insertWFTemplateCompletedEventArgs e) {
-            MessageBox.Show("添加完成");
+            ((IworkflowServiceClient)sender).CloseAsync();
+            MessageBox.Show(e.Error == null ? "添加完成" : e.Error.Message);
         }
     }
 }

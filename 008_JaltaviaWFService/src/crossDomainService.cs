@@ -12,8 +12,13 @@ namespace Jaltavia.WFService
         {
 
             //策略文件位于在相对于服务器安装位置的网站目录之下
-            FileStream fileStream = File.Open("跨域访问\\ClientAcessPolicy.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            XmlReader xmlReader = XmlReader.Create(fileStream );
+            MemoryStream policy = new MemoryStream();
+            using (FileStream fileStream = File.Open("跨域访问\\ClientAcessPolicy.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                fileStream.CopyTo(policy);
+            }
+            policy.Position = 0;
+            XmlReader xmlReader = XmlReader.Create(policy);
             Message returnValue = Message.CreateMessage(MessageVersion.None, "", xmlReader);
             return returnValue;
 

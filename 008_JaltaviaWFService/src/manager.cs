@@ -47,13 +47,12 @@ namespace Jaltavia.WFService
 
 
         /// <summary>
-        /// Also attached to the cross-domain host; the first base address is read without the count
-        /// check the other handlers make.
+        /// Also attached to the cross-domain host; a host without base addresses logs an empty path.
         /// </summary>
         private void Host_UnknownMessageReceived(object sender, UnknownMessageReceivedEventArgs e)
         {
             ServiceHost host = sender as ServiceHost;
-            Tools.log.writeLog(host.BaseAddresses[0].AbsoluteUri, "UnknownMessageReceived", e.Message.State.ToString());
+            Tools.log.writeLog(host.BaseAddresses.Count > 0 ? host.BaseAddresses[0].AbsoluteUri : "", "UnknownMessageReceived", e.Message.State.ToString());
         }
 
         private void Host_Opening(object sender, EventArgs e)

@@ -177,8 +177,7 @@ namespace Jaltavia.WFService
         /// <returns></returns>
         public static List<Guid> getInstanceList()
         {
-            // An instance that is loaded and also stored in persistence shows up twice; the list
-            // is not de-duplicated.
+            // An instance that is loaded and also stored in persistence is listed once.
             List<Guid> instanceList = new List<Guid>();
             IList<System.Workflow.Runtime.WorkflowInstance> loadInstnceList = workflowRuntime.GetLoadedWorkflows();
             foreach (WorkflowInstance instance in loadInstnceList)
@@ -191,7 +190,7 @@ namespace Jaltavia.WFService
             IEnumerable<SqlPersistenceWorkflowInstanceDescription> persistenceInstanceList = persistence.GetAllWorkflows();
             foreach (SqlPersistenceWorkflowInstanceDescription insatnce in persistenceInstanceList)
             {
-                instanceList.Add(insatnce.WorkflowInstanceId);
+                if (!instanceList.Contains(insatnce.WorkflowInstanceId)) instanceList.Add(insatnce.WorkflowInstanceId);
             }
 
             return instanceList;

@@ -52,10 +52,10 @@ namespace Jaltavia.WFService
 
         public int? businessSubmit(string pid, submitResult submitResult)
         {
-            runtime.wfConsole.submit(submitResult.instanceID, submitResult.token, submitResult.result, submitResult.value);
             using (teldaNixDataContext teldaNix = new teldaNixDataContext(runtime.connectionString))
             {
                 wfTaskList tl = teldaNix.wfTaskList.First(p => p.state == 0 && p.instanceID == submitResult.instanceID && p.token == submitResult.token);
+                runtime.wfConsole.submit(submitResult.instanceID, submitResult.token, submitResult.result, submitResult.value);
                 tl.state = 1;
                 tl.value = submitResult.value;
                 tl.result = submitResult.result;

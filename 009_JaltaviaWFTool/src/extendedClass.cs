@@ -78,7 +78,7 @@ namespace Jaltavia.WFTool
             catch (WorkflowValidationFailedException ex)
             {
                 Console.WriteLine("创建流程实例时出错:" + ex.Message);
-                return null;
+                throw;
             }
         }
     }
