@@ -27,6 +27,6 @@ fi
 export PGOPTIONS="--client-min-messages=warning"
 psql="psql -h 127.0.0.1 -p 5432 -U postgres -v ON_ERROR_STOP=1 -q"
 $psql -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = 'teldaNix'" | grep -q 1 || $psql -d postgres -c 'CREATE DATABASE "teldaNix"'
-$psql -d teldaNix -f 008_JaltaviaWFService/src/teldaNix.sql
+$psql -d teldaNix -f Jaltavia.WFService/teldaNix.sql
 
 dotnet build Enterprise.sln -nologo -v q

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>010 的 teldaNixDataContext 经 PostgreSQL 读写 dbo.wfTemplate。</summary>
+    /// <summary>Jaltavia.DBModel 的 teldaNixDataContext 经 PostgreSQL 读写 dbo.wfTemplate。</summary>
     public class DBModelTests
     {
         private static teldaNixDataContext context()

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>经 runtime.workflowRuntime 与 runtime.wfConsole 运行审批流程 (编译的 003 与标记)。</summary>
+    /// <summary>经 runtime.workflowRuntime 与 runtime.wfConsole 运行审批流程 (testWorkflow 编译的与标记的)。</summary>
     public class RuntimeTests
     {
         private static Dictionary<string, object> data(string value)

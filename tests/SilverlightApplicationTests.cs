@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>002 的异步代理, 按 ServiceReferences.ClientConfig 的绑定与地址, 依页面的顺序调用, 读各 Completed 事件的 Result。</summary>
+    /// <summary>SilverlightApplication1 的异步代理, 按 ServiceReferences.ClientConfig 的绑定与地址, 依页面的顺序调用, 读各 Completed 事件的 Result。</summary>
     public class SilverlightApplicationTests
     {
         private static TArgs completed<TArgs>(Action<EventHandler<TArgs>> attach, Action call) where TArgs : AsyncCompletedEventArgs
@@ -26,7 +26,7 @@ namespace Enterprise.Tests
         {
             serviceHost.start();
             // 页面每次调用都新建一个代理
-            Func<IworkflowServiceClient> newClient = () => serviceHost.client("002_SilverlightApplication1/src/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
+            Func<IworkflowServiceClient> newClient = () => serviceHost.client("SilverlightApplication1/ServiceReferences.ClientConfig", (binding, address) => new IworkflowServiceClient(binding, address));
             IworkflowServiceClient ser = newClient();
             string id = serviceHost.newTemplateID();
 

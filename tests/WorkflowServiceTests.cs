@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>经 WCF, 以 004 的协定调用服务, 如客户端所做。</summary>
+    /// <summary>经 WCF, 以 WindowsFormsApplication1 的协定调用服务, 如客户端所做。</summary>
     public class WorkflowServiceTests
     {
         private static IworkflowService proxy()

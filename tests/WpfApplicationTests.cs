@@ -6,14 +6,14 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>001 的代理, 按其 App.config 的绑定与地址, 依次做三个页面的调用。</summary>
+    /// <summary>WpfApplication1 的代理, 按其 App.config 的绑定与地址, 依次做三个页面的调用。</summary>
     public class WpfApplicationTests
     {
         [Fact]
         public void the_three_pages_put_in_a_template_start_it_and_submit_its_task()
         {
             serviceHost.start();
-            IworkflowServiceClient proxy = serviceHost.client("001_WpfApplication1/src/App.config", (binding, address) => new IworkflowServiceClient(binding, address));
+            IworkflowServiceClient proxy = serviceHost.client("WpfApplication1/App.config", (binding, address) => new IworkflowServiceClient(binding, address));
             string id = serviceHost.newTemplateID();
 
             // 模板管理
