@@ -15,10 +15,10 @@ namespace Jaltavia.WFService
         private ServiceHost crossDomainHost = null;
 
         /// <summary>
-        /// Equal to int.MaxValue, the largest value the reader quotas and message size accept, so
-        /// messages are in effect unbounded.
+        /// The largest value the reader quotas and message size accept, so messages are in effect
+        /// unbounded.
         /// </summary>
-        private int byteSize = 2147483647;
+        private int byteSize = int.MaxValue;
         private bool httpGetEnabled = true;
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Jaltavia.WFService
         private void Host_Opening(object sender, EventArgs e)
         {
             ServiceHost host = sender as ServiceHost;
-            // Hosts built in satrtServer have no base address, only an absolute endpoint URI, so
+            // Hosts built in startServer have no base address, only an absolute endpoint URI, so
             // this branch falls back to an empty path.
             if (host.BaseAddresses.Count > 0)
             {
@@ -67,8 +67,7 @@ namespace Jaltavia.WFService
             }
             else
             {
-                string path = "";
-                Tools.log.writeLog(path, "Opening", "");
+                Tools.log.writeLog("", "Opening", "");
             }
         }
 
@@ -81,8 +80,7 @@ namespace Jaltavia.WFService
             }
             else
             {
-                string path = "";
-                Tools.log.writeLog(path, "Opened", "");
+                Tools.log.writeLog("", "Opened", "");
             }
         }
 
@@ -95,8 +93,7 @@ namespace Jaltavia.WFService
             }
             else
             {
-                string path = "";
-                Tools.log.writeLog(path, "Faulted", "");
+                Tools.log.writeLog("", "Faulted", "");
             }
         }
 
@@ -109,8 +106,7 @@ namespace Jaltavia.WFService
             }
             else
             {
-                string path = "";
-                Tools.log.writeLog(path, "Closing", "");
+                Tools.log.writeLog("", "Closing", "");
             }
         }
 
@@ -123,8 +119,7 @@ namespace Jaltavia.WFService
             }
             else
             {
-                string path = "";
-                Tools.log.writeLog(path, "Closed", "");
+                Tools.log.writeLog("", "Closed", "");
             }
         }
 
@@ -138,7 +133,7 @@ namespace Jaltavia.WFService
             // the first is still open.
             if (workflowHost == null)
             {
-                satrtServer("workflowService", typeof(workflowService), typeof(IworkflowService), ref workflowHost);
+                startServer("workflowService", typeof(workflowService), typeof(IworkflowService), ref workflowHost);
             }
             // Only the workflow service is started, although the message reports that all services
             // have started.
@@ -199,7 +194,7 @@ namespace Jaltavia.WFService
         /// <param name="serviceType"></param>
         /// <param name="serviceInterface"></param>
         /// <param name="host"></param>
-        private void satrtServer(string path, Type serviceType, Type serviceInterface, ref ServiceHost host)
+        private void startServer(string path, Type serviceType, Type serviceInterface, ref ServiceHost host)
         {
             string uri = serverURL + path + "/";
             // Created without base addresses, so both the metadata URL and the endpoint have to be
@@ -218,12 +213,12 @@ namespace Jaltavia.WFService
             xmlquota.MaxStringContentLength = byteSize;
             xmlquota.MaxArrayLength = byteSize;
             xmlquota.MaxBytesPerRead = byteSize;
-            BasicHttpBinding binding1 = new BasicHttpBinding();
+            BasicHttpBinding binding = new BasicHttpBinding();
             // Reader quotas and the received message size are both raised; raising only one would
             // still reject large payloads.
-            binding1.ReaderQuotas = xmlquota;
-            binding1.MaxReceivedMessageSize =byteSize;
-            host.AddServiceEndpoint(serviceInterface, binding1, uri);
+            binding.ReaderQuotas = xmlquota;
+            binding.MaxReceivedMessageSize = byteSize;
+            host.AddServiceEndpoint(serviceInterface, binding, uri);
 
             host.Closed += Host_Closed;
             host.Closing += Host_Closing;
