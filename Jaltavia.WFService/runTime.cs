@@ -34,10 +34,10 @@ namespace Jaltavia.WFService
             // workflows only receive events raised from that instance.
             wfConsole = new wfConsole();
 
-            //初始化rintime
+            //初始化runtime
             workflowRuntime = new WorkflowRuntime();
 
-            #region 添加Evnet事件
+            #region 添加Event事件
             //提供工作流中將會引發的事件
             workflowRuntime.WorkflowAborted += new EventHandler<WorkflowEventArgs>(workflowRuntime_WorkflowAborted);
             workflowRuntime.WorkflowCompleted += new EventHandler<WorkflowCompletedEventArgs>(workflowRuntime_WorkflowCompleted);
@@ -179,8 +179,8 @@ namespace Jaltavia.WFService
         {
             // An instance that is loaded and also stored in persistence is listed once.
             List<Guid> instanceList = new List<Guid>();
-            IList<System.Workflow.Runtime.WorkflowInstance> loadInstnceList = workflowRuntime.GetLoadedWorkflows();
-            foreach (WorkflowInstance instance in loadInstnceList)
+            IList<WorkflowInstance> loadedInstanceList = workflowRuntime.GetLoadedWorkflows();
+            foreach (WorkflowInstance instance in loadedInstanceList)
             {
                 instanceList.Add(instance.InstanceId);
             }
@@ -188,9 +188,9 @@ namespace Jaltavia.WFService
             // Reads the persistence store each time it is called, so the cost grows with the
             // number of stored instances.
             IEnumerable<SqlPersistenceWorkflowInstanceDescription> persistenceInstanceList = persistence.GetAllWorkflows();
-            foreach (SqlPersistenceWorkflowInstanceDescription insatnce in persistenceInstanceList)
+            foreach (SqlPersistenceWorkflowInstanceDescription instance in persistenceInstanceList)
             {
-                if (!instanceList.Contains(insatnce.WorkflowInstanceId)) instanceList.Add(insatnce.WorkflowInstanceId);
+                if (!instanceList.Contains(instance.WorkflowInstanceId)) instanceList.Add(instance.WorkflowInstanceId);
             }
 
             return instanceList;
