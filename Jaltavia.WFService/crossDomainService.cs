@@ -19,8 +19,7 @@ namespace Jaltavia.WFService
             }
             policy.Position = 0;
             XmlReader xmlReader = XmlReader.Create(policy);
-            Message returnValue = Message.CreateMessage(MessageVersion.None, "", xmlReader);
-            return returnValue;
+            return Message.CreateMessage(MessageVersion.None, "", xmlReader);
 
         }
     }

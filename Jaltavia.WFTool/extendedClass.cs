@@ -47,33 +47,32 @@ namespace Jaltavia.WFTool
                 xml.LoadXml(xomlString);
 
                 //如果xoml文档包含X:Class属性，则将其删除
-                string classfunStr = xml.DocumentElement.GetAttribute("Class", "http://schemas.microsoft.com/winfx/2006/xaml");
+                string className = xml.DocumentElement.GetAttribute("Class", "http://schemas.microsoft.com/winfx/2006/xaml");
                 // The x:Class attribute names a code-behind type; it is removed so the markup can
                 // be loaded as a standalone process definition without that type.
-                if (!string.IsNullOrEmpty(classfunStr))
+                if (!string.IsNullOrEmpty(className))
                 {
                     xml.DocumentElement.RemoveAttribute("Class", "http://schemas.microsoft.com/winfx/2006/xaml");
-                    Console.WriteLine("xoml字串存在Class:{0},已将其删除",classfunStr);
+                    Console.WriteLine("xoml字串存在Class:{0},已将其删除",className);
                 }
 
-                UTF8Encoding utf8_1 = new UTF8Encoding();
+                UTF8Encoding utf8 = new UTF8Encoding();
                 // The markup is re-serialised after the attribute removal, so the runtime reads
                 // the edited document rather than the original text.
-                byte[] xomlBytes = utf8_1.GetBytes(xml.InnerXml);
-                MemoryStream stream1 = new MemoryStream(xomlBytes);
-                XmlReader reader1 = XmlReader.Create(stream1);
+                byte[] xomlBytes = utf8.GetBytes(xml.InnerXml);
+                MemoryStream xomlStream = new MemoryStream(xomlBytes);
+                XmlReader xomlReader = XmlReader.Create(xomlStream);
 
                 //构建Rules Stream
-                UTF8Encoding utf8_2 = new UTF8Encoding();
-                byte[] rulesBytes = utf8_2.GetBytes(rulesString);
-                MemoryStream stream2 = new MemoryStream(rulesBytes);
-                XmlReader reader2 = XmlReader.Create(stream2);
+                byte[] rulesBytes = utf8.GetBytes(rulesString);
+                MemoryStream rulesStream = new MemoryStream(rulesBytes);
+                XmlReader rulesReader = XmlReader.Create(rulesStream);
 
                 // An empty id is replaced with a fresh one, so callers can pass Guid.Empty to mean
                 // "assign one"; any other value is used as given.
                 if (instanceID == Guid.Empty) instanceID = Guid.NewGuid();
 
-                return workflowRuntime.CreateWorkflow(reader1, reader2, startParameter, instanceID);
+                return workflowRuntime.CreateWorkflow(xomlReader, rulesReader, startParameter, instanceID);
             }
             catch (WorkflowValidationFailedException ex)
             {
