@@ -88,10 +88,10 @@ namespace Jaltavia.WFLibrary
 
         private void 通知_MethodInvoking(object sender, EventArgs e)
         {
-            notifal();
+            notify();
         }
 
-        public virtual void notifal()
+        public virtual void notify()
         {
             ParameterBindings["instanceID"].Value = this.WorkflowInstanceId;   //传入工作流实例ID
             ParameterBindings["token"].Value = this.令牌;

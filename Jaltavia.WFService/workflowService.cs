@@ -54,11 +54,11 @@ namespace Jaltavia.WFService
         {
             using (teldaNixDataContext teldaNix = new teldaNixDataContext(runtime.connectionString))
             {
-                wfTaskList tl = teldaNix.wfTaskList.First(p => p.state == 0 && p.instanceID == submitResult.instanceID && p.token == submitResult.token);
+                wfTaskList task = teldaNix.wfTaskList.First(p => p.state == 0 && p.instanceID == submitResult.instanceID && p.token == submitResult.token);
                 runtime.wfConsole.submit(submitResult.instanceID, submitResult.token, submitResult.result, submitResult.value);
-                tl.state = 1;
-                tl.value = submitResult.value;
-                tl.result = submitResult.result;
+                task.state = 1;
+                task.value = submitResult.value;
+                task.result = submitResult.result;
                 teldaNix.SubmitChanges();
                 return 0;
             }

@@ -20,11 +20,11 @@ namespace SilverlightApplication1
             // With nothing selected, only a prompt is shown and no request is sent.
             if (listBox1.SelectedItem != null)
             {
-                wfTaskList w = listBox1.SelectedItem as wfTaskList;
+                wfTaskList task = listBox1.SelectedItem as wfTaskList;
                 IworkflowServiceClient ser = new IworkflowServiceClient();
                 submitResult result = new submitResult();
-                result.instanceID = w.instanceID;
-                result.token = w.token;
+                result.instanceID = task.instanceID;
+                result.token = task.token;
                 result.result = t2.Text;
                 result.value = t3.Text;
                 ser.businessSubmitCompleted += ser_businessSubmitCompleted;

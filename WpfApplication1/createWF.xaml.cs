@@ -20,16 +20,16 @@ namespace WpfApplication1
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             wf.IworkflowServiceClient proxy = new wf.IworkflowServiceClient();
-            wf.startParameter pp = new wf.startParameter();
+            wf.startParameter parameter = new wf.startParameter();
             // The dictionary holds the single key "流程数据", so the service receives the text box
             // contents as a string under that key.
-            pp.inputParameter = new Dictionary<string, object>();
-            pp.inputParameter.Add("流程数据", this.textBox2.Text);
-            pp.templateID = this.textBox1.Text;
-            pp.templateEdition = this.textBox1.Text;
+            parameter.inputParameter = new Dictionary<string, object>();
+            parameter.inputParameter.Add("流程数据", this.textBox2.Text);
+            parameter.templateID = this.textBox1.Text;
+            parameter.templateEdition = this.textBox1.Text;
             // Blocks until the service returns the new instance's Guid, which the message then
             // displays.
-            Guid instanceID = proxy.createWorkflow("", pp);
+            Guid instanceID = proxy.createWorkflow("", parameter);
             proxy.Close();
             MessageBox.Show("流程启动成功:"+instanceID.ToString());
         }

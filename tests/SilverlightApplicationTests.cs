@@ -45,12 +45,12 @@ namespace Enterprise.Tests
             Guid instanceID = completed<createWorkflowCompletedEventArgs>(h => ser.createWorkflowCompleted += h, () => ser.createWorkflowAsync("", start)).Result;
 
             IworkflowServiceClient list = newClient();
-            wfTaskList w = completed<getTaskListCompletedEventArgs>(h => list.getTaskListCompleted += h, () => list.getTaskListAsync("", "002")).Result.Single(t => t.instanceID == instanceID);
-            Assert.Equal("Silverlight申请", w.stateContent);
+            wfTaskList task = completed<getTaskListCompletedEventArgs>(h => list.getTaskListCompleted += h, () => list.getTaskListAsync("", "002")).Result.Single(t => t.instanceID == instanceID);
+            Assert.Equal("Silverlight申请", task.stateContent);
 
             submitResult result = new submitResult();
-            result.instanceID = w.instanceID;
-            result.token = w.token;
+            result.instanceID = task.instanceID;
+            result.token = task.token;
             result.result = "退回";
             result.value = "意见";
             completed<businessSubmitCompletedEventArgs>(h => ser.businessSubmitCompleted += h, () => ser.businessSubmitAsync("", result));

@@ -25,12 +25,12 @@ namespace Enterprise.Tests
             proxy.insertWFTemplate("", template);
 
             // 启动流程
-            startParameter pp = new startParameter();
-            pp.inputParameter = new Dictionary<string, object>();
-            pp.inputParameter.Add("流程数据", "WPF申请");
-            pp.templateID = id;
-            pp.templateEdition = id;
-            Guid instanceID = proxy.createWorkflow("", pp);
+            startParameter parameter = new startParameter();
+            parameter.inputParameter = new Dictionary<string, object>();
+            parameter.inputParameter.Add("流程数据", "WPF申请");
+            parameter.templateID = id;
+            parameter.templateEdition = id;
+            Guid instanceID = proxy.createWorkflow("", parameter);
 
             // 办理流程: 选中的任务提交, 再取任务列表
             wfTaskList task = proxy.getTaskList("", "002").Single(t => t.instanceID == instanceID);
